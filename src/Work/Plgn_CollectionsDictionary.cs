@@ -4,7 +4,7 @@ namespace Plgn_CollectionsDictionary_Object.Work
 {
 	/// <summary>
 	/// The work behind the dictionary activities. Nothing is checked for null: a null dictionary
-	/// fails here as the activities' comments say.
+	/// reaches these methods unchecked, as the activities' comments say.
 	/// </summary>
 	public static class Plgn_CollectionsDictionary
 	{
