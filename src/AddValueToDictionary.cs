@@ -73,11 +73,7 @@ public AddValueToDictionary()
 			
 			// All three arguments are read from this context before the call. InArgument values
 			// are valid only inside the current execution.
-			var Collection_get = this.Collection.Get(context);
-			var Key_get = this.Key.Get(context);
-			var Valuetoadd_get = this.Valuetoadd.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.add_value_to_dictionary(Collection_get, Key_get, Valuetoadd_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.add_value_to_dictionary(this.Collection.Get(context), this.Key.Get(context), this.Valuetoadd.Get(context));
 		}
 
 }

@@ -61,12 +61,9 @@ public ContainsKey()
 		protected override Boolean Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			var Key_get = this.Key.Get(context);
-			
 			// Whether the lookup ignores case comes from the comparer of the dictionary that is
 			// passed in, not from this activity.
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.contains_key(Dictionary_get, Key_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.contains_key(this.Dictionary.Get(context), this.Key.Get(context));
 		}
 
 }

@@ -63,10 +63,7 @@ public ContainsValue()
 		protected override Boolean Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			var Value_get = this.Value.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.contains_value(Dictionary_get, Value_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.contains_value(this.Dictionary.Get(context), this.Value.Get(context));
 		}
 
 }

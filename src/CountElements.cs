@@ -50,9 +50,7 @@ public CountElements()
 		protected override int Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.count_elements(Dictionary_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.count_elements(this.Dictionary.Get(context));
 		}
 
 }

@@ -51,9 +51,7 @@ public GetKeys()
 		protected override List<string> Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.get_keys(Dictionary_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.get_keys(this.Dictionary.Get(context));
 		}
 
 }

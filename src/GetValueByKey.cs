@@ -59,10 +59,7 @@ public GetValueByKey()
 		protected override string Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			var Key_get = this.Key.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.get_value_by_key(Dictionary_get, Key_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.get_value_by_key(this.Dictionary.Get(context), this.Key.Get(context));
 		}
 
 }

@@ -50,9 +50,7 @@ public GetValues()
 		protected override List<string> Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.get_values(Dictionary_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.get_values(this.Dictionary.Get(context));
 		}
 
 }

@@ -60,10 +60,7 @@ public RemoveByKey()
 		protected override Dictionary<string, string> Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			var Key_get = this.Key.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.remove_by_key(Dictionary_get, Key_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.remove_by_key(this.Dictionary.Get(context), this.Key.Get(context));
 		}
 
 }

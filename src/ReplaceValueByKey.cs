@@ -74,11 +74,7 @@ public ReplaceValueByKey()
 			
 			// Arguments are read in the order dictionary, key, then new value, and are passed
 			// through in that same order.
-			var Dictionary_get = this.Dictionary.Get(context);
-			var Key_get = this.Key.Get(context);
-			var Newvalue_get = this.Newvalue.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.replace_value_by_key(Dictionary_get, Key_get, Newvalue_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.replace_value_by_key(this.Dictionary.Get(context), this.Key.Get(context), this.Newvalue.Get(context));
 		}
 
 }

@@ -51,9 +51,7 @@ public ToDebugString()
 		protected override string Execute(CodeActivityContext context)
 		{
 			
-			var Dictionary_get = this.Dictionary.Get(context);
-			
-			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.to_debug_string(Dictionary_get);
+			return Plgn_CollectionsDictionary_Object.Work.Plgn_CollectionsDictionary.to_debug_string(this.Dictionary.Get(context));
 		}
 
 }
